@@ -31,12 +31,7 @@ namespace UnityEngine {
 				}
 			}
 			foreach (Object o in destroyed) {
-				if (o is GameObject) {
-					scene.Remove((GameObject)o);
-				}
-				else {
-					((Component)o).gameObject.components.Remove((Component)o);
-				}
+				scene.Remove((GameObject)o);
 			}
 			destroyed.Clear();
 			if (pendingLevel >= 0) {

@@ -6,7 +6,7 @@ namespace UnityEngine {
 	public class Object {
 		public string name;
 
-		/// <summary>Takes effect at the end of the frame.</summary>
+		/// <summary>Takes the object out of the scene at the end of the frame.</summary>
 		public static void Destroy(Object obj) {
 			Engine.destroyed.Add(obj);
 		}
