@@ -50,6 +50,10 @@ public static class Host {
 				Input.held.Add(key);
 				if (i == 0) {
 					Input.down.Add(key);
+					// A keyboard types a backspace character when the key goes down.
+					if (key == KeyCode.Backspace) {
+						Input.inputString = "\b";
+					}
 				}
 			}
 			Engine.Frame(i == 0 ? mouse : null);

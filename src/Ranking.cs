@@ -75,11 +75,11 @@ public class Ranking : MonoBehaviour {
 				gambiarraTypeAux=true;
 			}
 			//se for pressionado o botao de apagar
-			if(Input.GetKey(KeyCode.Backspace)){
+			if(Input.GetKeyDown(KeyCode.Backspace)){
 				//passe o nome atual pra outra string e apgue o ultimo caractere
 				for(int i=0;i<names[positionInRanking].Length-1;i++){
-					// GetKey fires every frame the key is held, so holding Backspace removes one
-					// character per frame.
+					// GetKeyDown fires only on the frame the key goes down, so each press removes one
+					// character.
 					aux+=names[positionInRanking][i];
 				}
 				names[positionInRanking]=string.Empty;
@@ -104,17 +104,15 @@ public class Ranking : MonoBehaviour {
 			//loop que joga na string do nome de fato o input do jogador
 			foreach(char c in Input.inputString){			
 				//se ainda dah pra escrever no nome
-				if(names[positionInRanking].Length<10){
+				// A backspace also shows up in inputString; the branch above deletes for it, so it is
+				// not added to the name.
+				if(c!='\b'&&names[positionInRanking].Length<10){
 					//atualiza a string do nome
 					names[positionInRanking]+=c;
 					//atualiza o nome na tela
 					GameObject.Find("Ranking").GetComponent<TextMesh>().text=names[positionInRanking];
-					// A backspace also shows up in inputString, so the cursor does not advance for
-					// it.
-					if(c!='\b'){
-						//move o TextBar para indicar o fim da palavra
-						GameObject.Find("TextBar").transform.position=new Vector3(GameObject.Find("TextBar").transform.position.x+0.75f,GameObject.Find("TextBar").transform.position.y,GameObject.Find("TextBar").transform.position.z);
-					}
+					//move o TextBar para indicar o fim da palavra
+					GameObject.Find("TextBar").transform.position=new Vector3(GameObject.Find("TextBar").transform.position.x+0.75f,GameObject.Find("TextBar").transform.position.y,GameObject.Find("TextBar").transform.position.z);
 				}
 			}
 			

@@ -145,7 +145,7 @@ public class JobTests {
 		Run("type Ana");
 		Assert.Equal("Ana", Get<TextMesh>("Ranking").text);
 		Assert.Equal(1.27f + 3 * 0.75f, cursor.position.x, 3);
-		Run("hold Backspace 1");
+		Run("hold Backspace 3");
 		Assert.Equal("An", Get<TextMesh>("Ranking").text);
 		Assert.Equal(1.27f + 2 * 0.75f, cursor.position.x, 3);
 		Run("type ABCDEFGHIJKL");
