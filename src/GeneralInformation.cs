@@ -192,10 +192,13 @@ public class GeneralInformation : MonoBehaviour{
 		GameObject.Find("QualityHud").guiTexture.pixelInset=new Rect(qualityHud.guiTexture.pixelInset.x,qualityHud.guiTexture.pixelInset.y,qualityHud.guiTexture.pixelInset.width-Screen.width/101.80995f,qualityHud.guiTexture.pixelInset.height);
 		//Quando alcanca um numero satisfatorio de itens ruins
 		if(badItemCount>=5){
-			//atualiza o nivel de resolucao
-			resolution--;
-			//atualiza a velocidade do character para tentar acompanhar
-			GameObject.Find ("Character").GetComponent<CharacterMovement>().speed--;
+			// Every 5 net misses lower resolution, down to 0, and slow the character by one.
+			if(resolution>0){
+				//atualiza o nivel de resolucao
+				resolution--;
+				//atualiza a velocidade do character para tentar acompanhar
+				GameObject.Find ("Character").GetComponent<CharacterMovement>().speed--;
+			}
 			badItemCount=0;
 		}
 
@@ -213,5 +216,9 @@ public class GeneralInformation : MonoBehaviour{
 		
 		// Stops the meter checks so game over isn't raised again.
 		GameObject.Find("SpawnManager").GetComponent<GeneralInformation>().enabled=false;
+	}
+
+	void OnDestroy(){
+		EventManager.onGameOver-=new EventManager.ChangeInformation(GameOver);
 	}
 }
