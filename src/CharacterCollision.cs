@@ -185,4 +185,8 @@ public class CharacterCollision : MonoBehaviour {
 		GameObject.Find("Character").GetComponent<CharacterCollision>().enabled=false;
 		compareGameObjects=null;
 	}
+
+	void OnDestroy(){
+		EventManager.onGameOver-=new EventManager.ChangeInformation(GameOver);
+	}
 }

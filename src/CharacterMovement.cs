@@ -60,4 +60,8 @@ public class CharacterMovement : MonoBehaviour {
 		// Looks up "Character" by name, so the player object must keep that name.
 		GameObject.Find("Character").GetComponent<CharacterMovement>().enabled=false;
 	}
+
+	void OnDestroy(){
+		EventManager.onGameOver-=new EventManager.ChangeInformation(GameOver);
+	}
 }

@@ -24,4 +24,8 @@ public class ItensBehaviour : MonoBehaviour {
 	void GameOver(){
 
 	}
+
+	void OnDestroy(){
+		EventManager.onGameOver-=new EventManager.ChangeInformation(GameOver);
+	}
 }

@@ -46,4 +46,8 @@ public class Pause : MonoBehaviour {
 
 		GameObject.Find("PausePlane").GetComponent<Pause>().enabled=false;
 	}
+
+	void OnDestroy(){
+		EventManager.onGameOver-=new EventManager.ChangeInformation(GameOver);
+	}
 }

@@ -87,4 +87,9 @@ public class SpawnItens : MonoBehaviour {
 		// Stops spawning after game over. Items already falling keep moving.
 		GameObject.Find("SpawnManager").GetComponent<SpawnItens>().enabled=false;
 	}
+
+	void OnDestroy(){
+		EventManager.onGoodItemContact-=new EventManager.ChangeInformation(ReduceTimeBetweenSpawns);
+		EventManager.onGameOver-=new EventManager.ChangeInformation(GameOver);
+	}
 }

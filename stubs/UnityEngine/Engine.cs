@@ -31,7 +31,7 @@ namespace UnityEngine {
 				}
 			}
 			foreach (Object o in destroyed) {
-				scene.Remove((GameObject)o);
+				Remove((GameObject)o);
 			}
 			destroyed.Clear();
 			if (pendingLevel >= 0) {
@@ -43,9 +43,17 @@ namespace UnityEngine {
 
 		/// <summary>Removes every object not kept through loads, then builds the level.</summary>
 		public static void Load(int level) {
-			scene.RemoveAll(go => !go.kept);
+			scene.FindAll(go => !go.kept).ForEach(Remove);
 			Application.loadedLevel = level;
 			levels[level]();
+		}
+
+		/// <summary>Takes the object out of the scene and calls OnDestroy on its scripts.</summary>
+		static void Remove(GameObject go) {
+			scene.Remove(go);
+			foreach (MonoBehaviour script in go.Scripts()) {
+				script.Call("OnDestroy");
+			}
 		}
 
 		/// <summary>An empty scene with time running, as at the engine's start.</summary>
